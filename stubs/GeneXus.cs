@@ -2,7 +2,6 @@
 // members that this program calls, written from those calls.
 namespace GeneXus.Application
 {
-	using System;
 	using System.Collections.Concurrent;
 	using System.Configuration;
 
