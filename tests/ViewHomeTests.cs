@@ -8,6 +8,7 @@ namespace GeneXus.Programs.Tests
   using Xunit;
 	public class ViewHomeTests
 	{
+		const string Url = "http://127.0.0.1:18080/rest/ViewHome_Level_Detail" ;
 		const string Search = "[ [\"Search\",\"Visible\",\"False\"] ]" ;
 
 		static void AssertLabels( SdtViewHome_Level_DetailSdt sdt, string gxdynprop )
@@ -38,7 +39,7 @@ namespace GeneXus.Programs.Tests
 
 		static string Get( string gxid, string accept = null )
 		{
-			HttpWebRequest request = (HttpWebRequest)WebRequest.Create( "http://127.0.0.1:18080/rest/ViewHome_Level_Detail/?gxid=" + gxid ) ;
+			HttpWebRequest request = (HttpWebRequest)WebRequest.Create( Url + "/?gxid=" + gxid ) ;
 			request.Accept = accept ;
 			try
 			{
@@ -56,7 +57,7 @@ namespace GeneXus.Programs.Tests
 		[Fact]
 		public void HostServesTheRestService( )
 		{
-			using ( WebServiceHost host = viewhome_level_detail_host.Open( "http://127.0.0.1:18080/rest/ViewHome_Level_Detail" ) )
+			using ( WebServiceHost host = viewhome_level_detail_host.Open( Url ) )
 			{
 				string first = Get( "42" ) ;
 				Assert.Contains( "\"Title\":\"Blockchain Certificates\"", first ) ;
