@@ -86,7 +86,7 @@ namespace GeneXus.Programs
 			// Session key prefix is "gxid_" plus the id right-aligned in 8 characters, so every
 			// client id gets its own set of keys; id 42 gives "gxid_" followed by six spaces and
 			// "42".
-			Gxids = "gxid_"+StringUtil.Str( (decimal)(AV22gxid), 8, 0);
+			Gxids = "gxid_"+StringUtil.Str( AV22gxid, 8, 0);
 			// An empty marker means this client id has not been seen in the session yet. The
 			// labels are then overwritten and saved; otherwise the saved values replace the
 			// defaults from initialize.
