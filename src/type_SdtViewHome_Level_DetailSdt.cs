@@ -43,10 +43,6 @@ namespace GeneXus.Programs
 	{
 		public SdtViewHome_Level_DetailSdt sdt ;
 
-		public SdtViewHome_Level_DetailSdt_RESTInterface( ) : this( new SdtViewHome_Level_DetailSdt( null ) )
-		{
-		}
-
 		public SdtViewHome_Level_DetailSdt_RESTInterface( SdtViewHome_Level_DetailSdt sdt )
 		{
 			this.sdt = sdt ;

@@ -234,7 +234,6 @@ namespace GeneXus.Programs
 
 		public SdtViewHome_Level_DetailSdt_RESTInterface execute( string gxid )
 		{
-			SdtViewHome_Level_DetailSdt_RESTInterface objSdtViewHome_Level_DetailSdt_RESTInterface = new SdtViewHome_Level_DetailSdt_RESTInterface() ;
 			try
 			{
 				// Returns null without running the procedure when the header checks fail.
@@ -248,11 +247,10 @@ namespace GeneXus.Programs
 				worker.IsMain = RunAsMain ;
 				int AV22gxid = 0 ;
 				AV22gxid= (int)(NumberUtil.Val( gxid, "."));
-				SdtViewHome_Level_DetailSdt gxTv_SdtViewHome_Level_DetailSdt_RESTInterface_Viewhome_level_detail_sdt_GXM1ViewHome_Level_DetailSdt = objSdtViewHome_Level_DetailSdt_RESTInterface.sdt ;
-				worker.execute(AV22gxid, out gxTv_SdtViewHome_Level_DetailSdt_RESTInterface_Viewhome_level_detail_sdt_GXM1ViewHome_Level_DetailSdt);
+				SdtViewHome_Level_DetailSdt aP1_GXM1ViewHome_Level_DetailSdt ;
+				worker.execute(AV22gxid, out aP1_GXM1ViewHome_Level_DetailSdt);
 				worker.cleanup();
-				objSdtViewHome_Level_DetailSdt_RESTInterface = new SdtViewHome_Level_DetailSdt_RESTInterface(gxTv_SdtViewHome_Level_DetailSdt_RESTInterface_Viewhome_level_detail_sdt_GXM1ViewHome_Level_DetailSdt);
-				return objSdtViewHome_Level_DetailSdt_RESTInterface ;
+				return new SdtViewHome_Level_DetailSdt_RESTInterface(aP1_GXM1ViewHome_Level_DetailSdt) ;
 			}
 			catch ( Exception e )
 			{
