@@ -245,8 +245,7 @@ namespace GeneXus.Programs
 				// RunAsMain decides whether the worker's cleanup closes the connections of the
 				// shared context.
 				worker.IsMain = RunAsMain ;
-				int AV22gxid = 0 ;
-				AV22gxid= (int)(NumberUtil.Val( gxid, "."));
+				int AV22gxid = (int)NumberUtil.Val( gxid, ".") ;
 				SdtViewHome_Level_DetailSdt aP1_GXM1ViewHome_Level_DetailSdt ;
 				worker.execute(AV22gxid, out aP1_GXM1ViewHome_Level_DetailSdt);
 				worker.cleanup();
