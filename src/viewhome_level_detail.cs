@@ -58,7 +58,7 @@ namespace GeneXus.Programs
 			objviewhome_level_detail.AV26GXM1ViewHome_Level_DetailSdt = new SdtViewHome_Level_DetailSdt(context) ;
 			// The new instance runs on another thread through Submit, so it takes its
 			// configuration from this context first. The out value returned here is this
-			// instance's own empty result, not the worker's.
+			// instance's own last result (null if it never ran), not the worker's.
 			objviewhome_level_detail.context.SetSubmitInitialConfig(context);
 			objviewhome_level_detail.initialize();
 			Submit( executePrivateCatch,objviewhome_level_detail);
